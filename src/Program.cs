@@ -1,19 +1,13 @@
-using System;
-using System.Windows.Forms;
+using Image2Pdf.App;
 
-namespace Img2Pdf
+namespace Image2Pdf
 {
-    static class Program
-    {
-        /// <summary>
-        /// アプリケーションのメイン エントリ ポイントです。
-        /// </summary>
-        [STAThread]
-        static void Main()
-        {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form_Main());
-        }
-    }
+   class Program
+   {
+      static int Main(string[] args)
+      {
+         App.KApp app = new App.KApp();
+         return app.Run(args);
+      }
+   }
 }

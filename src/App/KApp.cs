@@ -91,6 +91,7 @@ namespace Image2Pdf.App
             KPipeDispatcher iDispatcher = new KPipeDispatcher();
             if (ParseCmdLine(args))
             {
+                Src.Log.KLog.m_nTaskID = m_nTaskID;
                 if (!iDispatcher.Initialize(m_strServerName))
                 {
                     rv = (int)ProgramReturnType.PipeError;

@@ -12,13 +12,13 @@ namespace Image2Pdf.Src.Log
 
         static protected string GetLogPathByTaskID()
         {
-            var inputFile = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+            var inputFile = System.Reflection.Assembly.GetEntryAssembly().Location;
             var logFile = Path.Combine(Path.GetDirectoryName(inputFile), "fastpic_" + m_nTaskID + ".log");
             return logFile;
         }
         static protected string GetLogPath()
         {
-            var inputFile = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+            var inputFile = System.Reflection.Assembly.GetEntryAssembly().Location;
             var logFile = Path.Combine(Path.GetDirectoryName(inputFile), "fastpic.log");
             return logFile;
         }
