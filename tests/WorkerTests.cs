@@ -104,10 +104,10 @@ namespace Tests
             }
         }
 
-        RecordingDispatcher StarTask(string param)
+        RecordingDispatcher StartTask(string param)
         {
             var dispatcher = new RecordingDispatcher { Params = param };
-            new PdfConvertor().StarTask(1, dispatcher);
+            new PdfConvertor().StartTask(1, dispatcher);
             return dispatcher;
         }
 
@@ -118,7 +118,7 @@ namespace Tests
             string b = Files.Image(Path.Combine(dir, "b.png"), 80, 160, ImageFormat.Png);
             File.WriteAllText(Path.Combine(dir, "a.pdf"), "taken");
 
-            var dispatcher = StarTask(Task(new[] { a, b }, dir, 1));
+            var dispatcher = StartTask(Task(new[] { a, b }, dir, 1));
 
             Assert.Equal(0, dispatcher.ErrorCode);
             Assert.Equal(new[] { "a(1).pdf", "b.pdf" }, dispatcher.DestFiles);
@@ -133,7 +133,7 @@ namespace Tests
         [InlineData("[\"a.png\"]", 0, "missing", -2)]
         public void InvalidParamsAreRefused(string srcFiles, int convertType, string destSubDir, int errorCode)
         {
-            var dispatcher = StarTask(Task(JArray.Parse(srcFiles).ToObject<string[]>(), Path.Combine(dir, destSubDir), convertType));
+            var dispatcher = StartTask(Task(JArray.Parse(srcFiles).ToObject<string[]>(), Path.Combine(dir, destSubDir), convertType));
 
             Assert.Equal(errorCode, dispatcher.ErrorCode);
             Assert.Empty(dispatcher.DestFiles);
@@ -150,7 +150,7 @@ namespace Tests
                 File.WriteAllText(Path.Combine(dir, failed), content);
             }
 
-            var dispatcher = StarTask(Task(new[] { Path.Combine(dir, failed), good }, dir, 0));
+            var dispatcher = StartTask(Task(new[] { Path.Combine(dir, failed), good }, dir, 0));
 
             Assert.Equal(errorCode, dispatcher.ErrorCode);
             Assert.Equal(new[] { "图片转文档.pdf" }, dispatcher.DestFiles);

@@ -103,7 +103,7 @@ namespace Image2Pdf.App
                         Src.Log.KLog.WriteLog("task_id:" + m_nTaskID);
 
                         PdfConvertor convertor = new PdfConvertor();
-                        convertor.StarTask(m_nTaskID, iDispatcher);
+                        convertor.StartTask(m_nTaskID, iDispatcher);
                         ////客户端还活着就行，不在乎具体的返回执行状态
                          rv = (int)ProgramReturnType.Ok;
                     }

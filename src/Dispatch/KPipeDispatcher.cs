@@ -106,6 +106,6 @@ namespace Image2Pdf.Src.Dispatch
         public static extern void CltDisConnect(int nClientID);
 
         [DllImport("pipe.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]
-        public static extern IntPtr CltComunicate(int nClientID, StringBuilder strName);
+        public static extern IntPtr CltComunicate(int nClientID, StringBuilder strParam);
     }
 }

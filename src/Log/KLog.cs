@@ -12,14 +12,14 @@ namespace Image2Pdf.Src.Log
 
         static protected string GetLogPathByTaskID()
         {
-            var inputFile = System.Reflection.Assembly.GetEntryAssembly().Location;
-            var logFile = Path.Combine(Path.GetDirectoryName(inputFile), "fastpic_" + m_nTaskID + ".log");
+            var exePath = System.Reflection.Assembly.GetEntryAssembly().Location;
+            var logFile = Path.Combine(Path.GetDirectoryName(exePath), "fastpic_" + m_nTaskID + ".log");
             return logFile;
         }
         static protected string GetLogPath()
         {
-            var inputFile = System.Reflection.Assembly.GetEntryAssembly().Location;
-            var logFile = Path.Combine(Path.GetDirectoryName(inputFile), "fastpic.log");
+            var exePath = System.Reflection.Assembly.GetEntryAssembly().Location;
+            var logFile = Path.Combine(Path.GetDirectoryName(exePath), "fastpic.log");
             return logFile;
         }
         static public void WriteLog(string msg)

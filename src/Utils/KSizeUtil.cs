@@ -6,11 +6,11 @@ namespace Image2Pdf.Src.Utils
     {
         static public Rect GetZoomRect(Rect rcWin, Rect rcNeedZoom, int nEdgeX = 0, int nEdgeY = 0, bool canLarge = true)
         {
-            Rect rcAvaiable = rcWin;
-            rcAvaiable.Inflate(-1 * nEdgeX, -1 * nEdgeY);
+            Rect rcAvailable = rcWin;
+            rcAvailable.Inflate(-1 * nEdgeX, -1 * nEdgeY);
 
-            double dblWRatio = (double)rcAvaiable.Width / rcNeedZoom.Width;
-            double dblHRatio = (double)rcAvaiable.Height / rcNeedZoom.Height;
+            double dblWRatio = (double)rcAvailable.Width / rcNeedZoom.Width;
+            double dblHRatio = (double)rcAvailable.Height / rcNeedZoom.Height;
 
             double dblRatio = (dblWRatio > dblHRatio)?dblHRatio : dblWRatio;
 

@@ -32,7 +32,7 @@ namespace Image2Pdf.Src.convertor
 
         }
 
-        public void StarTask(int nTaskID, IDispatcher dispatcher)
+        public void StartTask(int nTaskID, IDispatcher dispatcher)
         {
             m_nTaskID = nTaskID;
             m_iDispatcher = dispatcher;
@@ -182,13 +182,13 @@ namespace Image2Pdf.Src.convertor
 
         protected void SendProgress()
         {
-            int nTmp = (int)((double)m_nDoneCount / m_nTotalCount * 100);
+            int nProgress = (int)((double)m_nDoneCount / m_nTotalCount * 100);
             
-            nTmp = nTmp > 100 ? 100 : nTmp;
+            nProgress = nProgress > 100 ? 100 : nProgress;
 
-            if (m_nProgress != nTmp)
+            if (m_nProgress != nProgress)
             {
-                m_nProgress = nTmp;
+                m_nProgress = nProgress;
                 if (m_iDispatcher != null)
                 {
                     m_iDispatcher.SendProgress(m_nTaskID, m_nProgress);
