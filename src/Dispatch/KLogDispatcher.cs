@@ -1,6 +1,5 @@
 using Image2Pdf.Src.Log;
 using System.Collections;
-using System.ComponentModel.Design.Serialization;
 
 namespace Image2Pdf.Src.Dispatch
 {

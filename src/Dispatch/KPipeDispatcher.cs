@@ -2,7 +2,6 @@ using Image2Pdf.Src.Constant;
 using Image2Pdf.Src.Log;
 using System;
 using System.Collections;
-using System.ComponentModel.Design.Serialization;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -42,7 +41,6 @@ namespace Image2Pdf.Src.Dispatch
         {
             StringBuilder strParam = new StringBuilder(strRawParam);
             IntPtr strResult = CltComunicate(m_nClientId, strParam);
-            string strDecodedResult = "";
             int nLen = 0;
             while (Marshal.ReadByte( strResult, nLen) != 0)
             {
@@ -50,8 +48,7 @@ namespace Image2Pdf.Src.Dispatch
             }
             byte[] arrRet = new byte[nLen];
             Marshal.Copy(strResult, arrRet, 0, arrRet.Length);
-            strDecodedResult = Encoding.UTF8.GetString(arrRet);
-            return strDecodedResult;
+            return Encoding.UTF8.GetString(arrRet);
         }
 
         public string GetParam(int nTaskId)
@@ -61,9 +58,7 @@ namespace Image2Pdf.Src.Dispatch
             request.Add(PipeJsonKey.CMD, PipeJsonKey.CMD_GET_PARAM);
             request.Add(PipeJsonKey.TASK_ID, nTaskId);
 
-            string rawParam = request.ToString();
-
-            return Post(rawParam);
+            return Post(request.ToString());
         }
 
         public bool SendProgress(int nTaskId, int nProgress)
@@ -74,9 +69,7 @@ namespace Image2Pdf.Src.Dispatch
             request.Add(PipeJsonKey.CMD, PipeJsonKey.CMD_SEND_PROGRESS);
             request.Add(PipeJsonKey.PROGRESS, nProgress);
 
-            string rawParam = request.ToString();
-
-            return Post(rawParam).Length > 0;
+            return Post(request.ToString()).Length > 0;
         }
 
         public bool SendResult(int nTaskId,int nErrorCode, ArrayList destFiles)
@@ -94,9 +87,7 @@ namespace Image2Pdf.Src.Dispatch
             }
             request.Add(PipeJsonKey.DEST_FILES, jDestFiles);
 
-            string rawParam = request.ToString();
-
-            return Post(rawParam).Length > 0;
+            return Post(request.ToString()).Length > 0;
         }
 
         [DllImport("pipe.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.StdCall)]

@@ -195,7 +195,7 @@ namespace Img2Pdf
         {
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar != (char)(int)Keys.Back)
+                if (e.KeyChar != (char)Keys.Back)
                 {
                     e.Handled = true;
                 }
@@ -204,11 +204,9 @@ namespace Img2Pdf
 
         private void pictureBox_Logo_Click(object sender, EventArgs e)
         {
-            int seed = Environment.TickCount;
-            Random random = new Random(seed);
-            double randam = random.NextDouble();
+            Random random = new Random(Environment.TickCount);
 
-            if (randam >= (1.00 / 2.00))
+            if (random.NextDouble() >= 0.5)
             {
                 Process.Start("http://www.vendor-site.example/");
             }

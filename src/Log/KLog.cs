@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 
 namespace Image2Pdf.Src.Log
@@ -13,14 +12,12 @@ namespace Image2Pdf.Src.Log
         static protected string GetLogPathByTaskID()
         {
             var exePath = System.Reflection.Assembly.GetEntryAssembly().Location;
-            var logFile = Path.Combine(Path.GetDirectoryName(exePath), "fastpic_" + m_nTaskID + ".log");
-            return logFile;
+            return Path.Combine(Path.GetDirectoryName(exePath), FILE_NAME_LOG + "_" + m_nTaskID + ".log");
         }
         static protected string GetLogPath()
         {
             var exePath = System.Reflection.Assembly.GetEntryAssembly().Location;
-            var logFile = Path.Combine(Path.GetDirectoryName(exePath), "fastpic.log");
-            return logFile;
+            return Path.Combine(Path.GetDirectoryName(exePath), FILE_NAME_LOG + ".log");
         }
         static public void WriteLog(string msg)
         {

@@ -9,8 +9,8 @@ namespace Image2Pdf.Src.Utils
             Rect rcAvailable = rcWin;
             rcAvailable.Inflate(-1 * nEdgeX, -1 * nEdgeY);
 
-            double dblWRatio = (double)rcAvailable.Width / rcNeedZoom.Width;
-            double dblHRatio = (double)rcAvailable.Height / rcNeedZoom.Height;
+            double dblWRatio = rcAvailable.Width / rcNeedZoom.Width;
+            double dblHRatio = rcAvailable.Height / rcNeedZoom.Height;
 
             double dblRatio = (dblWRatio > dblHRatio)?dblHRatio : dblWRatio;
 

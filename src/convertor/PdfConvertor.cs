@@ -45,7 +45,7 @@ namespace Image2Pdf.Src.convertor
             }
 
             JObject jParams = Newtonsoft.Json.Linq.JObject.Parse(strParam);
-            string[] strSrcFiles = jParams["src_files"].ToObject<string[]>();
+            string[] strSrcFiles = jParams[PipeJsonKey.SRC_FILES].ToObject<string[]>();
             Size sizePaper = new Size(0, 0);
             sizePaper.Width = jParams.Value<int>(PipeJsonKey.PAPER_WIDTH);
             sizePaper.Height = jParams.Value<int>(PipeJsonKey.PAPER_HEIGHT);
